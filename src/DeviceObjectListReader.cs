@@ -40,6 +40,7 @@ namespace ReadDeviceObjectList
 						obj.Exponent
 						);
 				}
+				device.Dispose();
 				Console.WriteLine("=================================");
 				// Waits for Enter so each device's listing can be read before the next prints.
 				Console.ReadLine();

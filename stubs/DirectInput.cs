@@ -42,7 +42,7 @@ namespace Microsoft.DirectX.DirectInput
 		}
 	}
 
-	public class Device
+	public class Device : IDisposable
 	{
 		string line;
 
@@ -68,5 +68,7 @@ namespace Microsoft.DirectX.DirectInput
 			}
 			return objects;
 		}
+
+		public void Dispose() { }
 	}
 }
